@@ -13,14 +13,14 @@ namespace dalbeVio.Core.Persistence.MongoDb.Extensions
             {
                 // Suffix match is ordinal and case-sensitive, so "OrderData" becomes "Order" but
                 // "Orderdata" keeps its ending. A null or empty suffix strips nothing.
-                var tableName = entityType.Name;
+                var tableName = entityType.ShortName();
                 if (!string.IsNullOrEmpty(entitySuffix) && tableName.EndsWith(entitySuffix, StringComparison.Ordinal))
                 {
                     tableName = tableName.Substring(0, tableName.Length - entitySuffix.Length);
                 }
-                // Pluralize(true) leaves names that are already plural as they are; "Order"
+                // Pluralize(false) leaves names that are already plural as they are; "Order"
                 // becomes "orders".
-                entityType.SetCollectionName(tableName.Pluralize(true).Camelize());
+                entityType.SetCollectionName(tableName.Pluralize(false).Camelize());
 
                 foreach (var property in entityType.GetProperties())
                 {
